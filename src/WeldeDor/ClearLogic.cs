@@ -1,7 +1,5 @@
 using Avalonia.Controls;
-using WeldeDor.Http.Command.Message;
 using WeldeDor.Info;
-using ReactiveUI;
 using Serilog;
 
 using System;
@@ -9,7 +7,6 @@ using System.Text;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
-using WeldeDor.Avaonia;
 
 namespace WeldeDor;
 
@@ -24,7 +21,7 @@ public class ClearLogic{
         mainWindow = mw;
 
         // With no due time given, the timer stays idle until the first run calls Change.
-        updateTimer = new System.Threading.Timer(new TimerCallback(e => UpdateTimerAsync()));
+        updateTimer = new System.Threading.Timer(new TimerCallback(e => mainWindow.SafeInvoke(UpdateTimerAsync)));
     }
 
     public async void UpdateTimerAsync(){

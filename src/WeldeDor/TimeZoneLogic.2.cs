@@ -6,12 +6,6 @@ namespace WeldeDor;
 
 public partial class TimeZoneLogic
 {
-    /// <summary>
-    /// Both fields are only read here; they stay null until filled, and lookups then throw or
-    /// return null.
-    /// </summary>
-    private static List<TimeZoneInfo> zones;   
-    private static TimeZoneInfo utc;   
     public static TimeZoneInfo GetUTC() => utc; 
 
     public static IEnumerable<TimeZoneInfo> GetTimeZones() => zones;        

@@ -18,4 +18,12 @@ public partial class TimeZoneLogic
     /// </summary>
     private static TimeZoneInfo utc;
 
+    static TimeZoneLogic()
+    {
+        utc = TimeZoneInfo.Utc;
+        zones = new List<TimeZoneInfo>(TimeZoneInfo.GetSystemTimeZones());
+        if (!zones.Exists(x => x.Id == utc.Id))
+            zones.Add(utc);
+    }
+
 }

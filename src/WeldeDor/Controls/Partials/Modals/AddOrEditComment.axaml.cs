@@ -7,6 +7,8 @@ using Avalonia.Markup.Xaml;
 using WeldeDor.Controls.Tooltip;
 using WeldeDor.Info;
 using WeldeDor.Logic;
+using WeldeDor.WebApi;
+using WeldeDor.WebApi.ResponseInfo;
 using Serilog;
 
 namespace WeldeDor.Controls.Partials.Modals
@@ -38,6 +40,8 @@ namespace WeldeDor.Controls.Partials.Modals
         public void EditShow(WeldeDor.Info.GetTrackingTasksCommentModel comment)
         {
             Comment = comment;
+            DataContext = null;
+            DataContext = this;
             this.FindControl<ModalWindowControl>("addOrEditComment").Show();
             Log.Debug("Comment creation window is open");
         }
@@ -49,6 +53,30 @@ namespace WeldeDor.Controls.Partials.Modals
         {
             this.FindControl<ModalWindowControl>("addOrEditComment").Show();
             Log.Debug("Comment creation window is open");
+        }
+
+        /// <summary>
+        /// A comment without an Id is added, one with an Id is edited; on success the dialog
+        /// closes with a fresh Comment and the task's comments are read again.
+        /// </summary>
+        private async void AddComment_PointerPressed(object sender, PointerPressedEventArgs e)
+        {
+            var mw = MainWindow.Instance;
+            var data = new { Comment.Id, TaskId = mw.BoardTaskLogic.SelectedBoardTask.Id, Comment.Content };
+            var result = await WebRequests.PostViewRequest<object, ViewResponseInfo>(mw.CompanyLogic.ApiHostsData,
+                Comment.Id.HasValue ? "TimeTracker/edit_comment" : "TimeTracker/add_comment", data, 2000, mw.CompanyLogic.SelectedCompany.Id);
+            if (!WebRequests.ProcessObjectState(result))
+            {
+                mw.CommunicationLogic.ShowInfoTooltip(result.Message ?? InternationalizationLogic.GetString("info_tooltip_comment_not_saved_notify"));
+                return;
+            }
+
+            Log.Information($"Comment - {data.Id} on Task - {data.TaskId} saved");
+            Comment = new WeldeDor.Info.GetTrackingTasksCommentModel();
+            DataContext = null;
+            DataContext = this;
+            Hide();
+            await mw.BoardTaskLogic.LoadComments();
         }
 
         public void Hide()

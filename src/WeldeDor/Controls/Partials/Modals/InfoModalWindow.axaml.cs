@@ -21,6 +21,7 @@ public partial class InfoModalWindow : UserControl
 
     internal void Show()
     {
+        this.FindControl<TextBlock>("channelText").Text = MainWindow.SettingsLogic.VersionChannel;
         this.FindControl<ModalWindowControl>("infoModal").Show();
     }
 

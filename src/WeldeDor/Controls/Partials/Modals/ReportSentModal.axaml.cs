@@ -50,7 +50,7 @@ public partial class ReportSentModal : UserControl
     /// </summary>
     private async void CopyReportId(object sender, PointerPressedEventArgs e)
     {
-        var clipboard = Avalonia.AvaloniaLocator.Current.GetService<Avalonia.Input.Platform.IClipboard>();
+        var clipboard = TopLevel.GetTopLevel(this)?.Clipboard;
 
         // With no clipboard service nothing is copied. With no report id, an empty string is
         // copied.
