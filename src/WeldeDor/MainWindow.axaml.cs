@@ -68,7 +68,16 @@ namespace WeldeDor
             trayIcon.Clicked += (_, _) => BringToForeGround();
             TrayIcon.SetIcons(Application.Current, new TrayIcons { trayIcon });
 
-            Opened += async (_, _) => await SignLogic.LoadCache();
+            Opened += OnFirstOpened;
+        }
+
+        /// <summary>
+        /// Opened comes at each Show; the stored session is loaded at the first only.
+        /// </summary>
+        private async void OnFirstOpened(object sender, EventArgs e)
+        {
+            Opened -= OnFirstOpened;
+            await SignLogic.LoadCache();
         }
 
         private void InitializeComponent()
