@@ -81,6 +81,9 @@ public static class StubServer
     {
         var builder = WebApplication.CreateBuilder(args);
         builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamingPolicy = null);
+        // The received reports, by id: report id to log text.
+        var reports = new Dictionary<string, string>();
+        builder.Services.AddSingleton(reports);
         var app = builder.Build();
 
         var dataPath = app.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data.json");
@@ -88,7 +91,6 @@ public static class StubServer
         var tokens = new Dictionary<string, (UserData User, DateTime Expiry)>();
         var intervals = new List<Interval>();
         var comments = new List<CommentData>();
-        var reports = new Dictionary<string, string>();
         var sync = new object();
 
         // Every call but login and the package download needs a valid, unexpired token.

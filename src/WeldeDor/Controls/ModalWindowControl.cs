@@ -8,8 +8,8 @@ using WeldeDor.Logic;
 namespace WeldeDor.Controls
 {
     /// <summary>
-    /// A dialog over the window: a title (TitleKey's string wins over Title), a close button and
-    /// BodyContent. Hidden until Show.
+    /// A dialog over the window: a title (TitleKey's string wins over Title), a close button that
+    /// raises CloseClick and hides the dialog, and BodyContent. Hidden until Show.
     /// </summary>
     public class ModalWindowControl : UserControl
     {
@@ -20,11 +20,6 @@ namespace WeldeDor.Controls
 
         public static readonly RoutedEvent<RoutedEventArgs> CloseClickEvent =
             RoutedEvent.Register<ModalWindowControl, RoutedEventArgs>(nameof(CloseClick), RoutingStrategies.Direct);
-
-        /// <summary>
-        /// The dialog whose close button is being handled, so HideTooltip closes that one.
-        /// </summary>
-        public static ModalWindowControl Closing { get; private set; }
 
         public string Title { get => GetValue(TitleProperty); set => SetValue(TitleProperty, value); }
         public string TitleKey { get => GetValue(TitleKeyProperty); set => SetValue(TitleKeyProperty, value); }
@@ -46,9 +41,7 @@ namespace WeldeDor.Controls
             var close = new Button { Content = "✕", Name = "closeButton", Background = Brushes.Transparent, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(5) };
             close.Click += (_, _) =>
             {
-                Closing = this;
                 RaiseEvent(new RoutedEventArgs(CloseClickEvent));
-                Closing = null;
                 Hide();
             };
             var header = new Grid { Children = { titleBlock, close } };

@@ -52,15 +52,9 @@ namespace WeldeDor.Controls.Tooltip
         public void RejectBtn_ClickHandle() => onAccept = null;
 
         /// <summary>
-        /// Closes the dialog whose close button was pressed, else the tooltip.
+        /// Hides the tooltip; a dialog whose close button was pressed hides itself.
         /// </summary>
-        public void HideTooltip()
-        {
-            if (ModalWindowControl.Closing != null)
-                ModalWindowControl.Closing.Hide();
-            else
-                Notify.Hide();
-        }
+        public void HideTooltip() => Notify.Hide();
 
         /// <summary>
         /// Drops the pending callback and hides the tooltip; the next tooltip shows as usual.
