@@ -122,7 +122,8 @@ public static class StubServer
             return int.TryParse(ctx.Request.Query["companyId"], out var id) && user.Companies.Contains(id) ? data.Companies.FirstOrDefault(x => x.Id == id) : null;
         }
         object Error(string message) => new { Result = "Error", Message = message };
-        TaskData FindTask(CompanyData company, int taskId) => company.Boards.SelectMany(x => x.Tasks).FirstOrDefault(x => x.Id == taskId);
+        bool HasTask(HttpContext ctx, int taskId) => CompanyOf(ctx)?.Boards.SelectMany(x => x.Tasks).Any(x => x.Id == taskId) == true;
+        CommentData CommentOf(HttpContext ctx, CommentRequest request) => CompanyOf(ctx) == null ? null : comments.FirstOrDefault(x => x.Id == request.Id && x.TaskId == request.TaskId);
 
         app.MapPost("/TimeTracker/login", (LoginRequest request) =>
         {
@@ -215,8 +216,7 @@ public static class StubServer
         {
             lock (sync)
             {
-                var company = CompanyOf(ctx);
-                if (company == null || FindTask(company, request.TaskId) == null)
+                if (!HasTask(ctx, request.TaskId))
                     return Results.Ok(Error("The task was not found."));
                 return Results.Ok(new { Result = "Ok", Comments = comments.Where(x => x.TaskId == request.TaskId).Select(x => new { x.Id, x.Content }).ToList() });
             }
@@ -226,8 +226,7 @@ public static class StubServer
         {
             lock (sync)
             {
-                var company = CompanyOf(ctx);
-                if (company == null || FindTask(company, request.TaskId) == null)
+                if (!HasTask(ctx, request.TaskId))
                     return Results.Ok(Error("The task was not found."));
                 if (string.IsNullOrWhiteSpace(request.Content))
                     return Results.Ok(Error("The comment must not be empty."));
@@ -241,7 +240,7 @@ public static class StubServer
         {
             lock (sync)
             {
-                var comment = CompanyOf(ctx) == null ? null : comments.FirstOrDefault(x => x.Id == request.Id && x.TaskId == request.TaskId);
+                var comment = CommentOf(ctx, request);
                 if (comment == null)
                     return Results.Ok(Error("The comment was not found."));
                 if (string.IsNullOrWhiteSpace(request.Content))
@@ -255,7 +254,7 @@ public static class StubServer
         {
             lock (sync)
             {
-                var comment = CompanyOf(ctx) == null ? null : comments.FirstOrDefault(x => x.Id == request.Id && x.TaskId == request.TaskId);
+                var comment = CommentOf(ctx, request);
                 if (comment == null)
                     return Results.Ok(Error("The comment was not found."));
                 comments.Remove(comment);
