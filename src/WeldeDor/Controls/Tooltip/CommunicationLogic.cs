@@ -33,8 +33,9 @@ namespace WeldeDor.Controls.Tooltip
             var modal = Notify.FindControl<ModalWindowControl>("notifyModal");
             modal.TitleKey = translateTitle ? title : null;
             modal.Title = title;
-            Notify.FindControl<TextBlock>("notifyMessage").Text = message;
-            Notify.FindControl<TextBlock>("notifyMessage").IsVisible = message != null;
+            var messageBlock = Notify.FindControl<TextBlock>("notifyMessage");
+            messageBlock.Text = message;
+            messageBlock.IsVisible = message != null;
             Notify.FindControl<TextBlock>("acceptText").Text = acceptText;
             Notify.FindControl<TextBlock>("rejectText").Text = rejectText;
             Notify.FindControl<Border>("rejectButton").IsVisible = rejectText != null;
