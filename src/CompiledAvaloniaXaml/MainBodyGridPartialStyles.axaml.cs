@@ -51,8 +51,8 @@ internal partial class LoginStylesBuilder
             new Setter(TextBlock.TextDecorationsProperty, TextDecorationCollection.Parse("Underline")),
             new Setter(TextBlock.ForegroundProperty, Brush.Parse("#3496eb"))));
 
-        // task description text
-        styles.Add(CreateStyle(x => x.OfType<Hyperlink>().Class("DetailsTaskContent"),
+        // task description text, plain or a link (Hyperlink is a TextBlock)
+        styles.Add(CreateStyle(x => x.Is<TextBlock>().Class("DetailsTaskContent"),
             new Setter(TextBlock.TextWrappingProperty, TextWrapping.Wrap),
             new Setter(TextBlock.ForegroundProperty, Brush.Parse("#3E4960")),
             new Setter(TextBlock.TextTrimmingProperty, TextTrimming.CharacterEllipsis),

@@ -28,12 +28,12 @@ public class ClearLogic{
         // Runs one at a time: the timer keeps firing every 10 minutes and this async void method
         // can be called while an earlier run is still awaiting.
         locker.WaitOne();
-
+        try{
                 DateTime? nextClear = null;
         foreach (var company in mainWindow.CompanyLogic.CompanyData.ToArray())
         {
-            // A company is cleared once at least a full day has passed since its last clear.
-            if (company.LatestClearTime.AddDays(1) <= DateTime.UtcNow){
+            // A company is cleared once its own date has changed since its last clear.
+            if (TimeZoneLogic.ConvertToTimeZone(company.LatestClearTime, company.TimeZoneIdentity).Date < TimeZoneLogic.ConvertToTimeZone(DateTime.UtcNow, company.TimeZoneIdentity).Date){
                 await ClearCompany(company);
             }
             
@@ -61,8 +61,10 @@ public class ClearLogic{
                 Log.Debug($"Next Clear - {nextClear}, due - {due}");
 
                 updateTimer.Change(due, TimeSpan.FromMinutes(10));
-
-        locker.Set();
+        }
+        finally{
+            locker.Set();
+        }
     }
 
     private async Task ClearCompany(CompanyInfo company){

@@ -60,7 +60,7 @@ namespace WeldeDor
 
         static void SendUDPForeground(int port)
         {
-            UdpClient cl = new();
+            using UdpClient cl = new();
             cl.Connect(new IPEndPoint(IPAddress.Loopback, port));
             cl.Send(BitConverter.GetBytes(849305030), 4);
         }

@@ -56,6 +56,13 @@ public class TaskCommentTests
         var comment = mw.FindControl<StackPanel>("commentsPanel").Children.OfType<CommentControl>().Single();
         Click(mw, comment.FindControl<Path>("editIcon"));
         Assert.Equal("First note", text.Text);
+        // An edit closed unsaved leaves nothing behind for a new comment.
+        mw.AddOrEditComment.Hide();
+        Click(mw, mw.FindControl<Control>("addCommentButton"));
+        Assert.Null(mw.AddOrEditComment.Comment.Id);
+        Assert.True(string.IsNullOrEmpty(text.Text));
+        mw.AddOrEditComment.Hide();
+        Click(mw, comment.FindControl<Path>("editIcon"));
         text.Text = "Edited note";
         Click(mw, save);
         await Until(() => !mw.AddOrEditComment.FindControl<Control>("addOrEditComment").IsVisible);

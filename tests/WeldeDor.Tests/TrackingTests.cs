@@ -52,7 +52,9 @@ public class TrackingTests
         var started = DateTime.UtcNow;
 
         mw.TrackingLogic.Start(company, board, task);
-        company.LatestClearTime = started.AddDays(-2);
+        // Cleared a minute before the company's last midnight: under a day ago, but its date has changed.
+        var zone = TimeZoneInfo.FindSystemTimeZoneById(company.TimeZoneIdentity);
+        company.LatestClearTime = TimeZoneInfo.ConvertTimeToUtc(TimeZoneInfo.ConvertTimeFromUtc(started, zone).Date, zone).AddMinutes(-1);
         mw.ClearLogic.UpdateTimerAsync();
         await Until(() => company.LatestClearTime >= started && mw.TrackingLogic.TrackingState);
         Assert.Same(task, mw.TrackingLogic.TrackingTask);

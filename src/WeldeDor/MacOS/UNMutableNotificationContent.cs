@@ -33,9 +33,9 @@ namespace WeldeDor.MacOS
 		public static UNMutableNotificationContent Create()
 		{
 			var notification = new UNMutableNotificationContent();
-			// ptr is assigned in two steps: the result of the class's new, then init sent to that
+			// ptr is assigned in two steps: the result of the class's alloc, then init sent to that
 			// object, whose result replaces it.
-			notification.ptr = NativeUtilities.objc_msgSend(ptr_UNMutableNotificationContent, NativeUtilities.sel_registerName("new"));
+			notification.ptr = NativeUtilities.objc_msgSend(ptr_UNMutableNotificationContent, NativeUtilities.sel_registerName("alloc"));
 			notification.ptr = NativeUtilities.objc_msgSend(notification.ptr, NativeUtilities.sel_registerName("init"));
 			return notification;
 		}

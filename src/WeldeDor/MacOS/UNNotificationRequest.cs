@@ -21,7 +21,7 @@ namespace WeldeDor.MacOS
 		/// <param name="iid"></param>
 		/// <param name="content"></param>
 		/// <returns></returns>
-		public static UNNotificationRequest RequestWithIdentifier(string iid, string content)
+		public static UNNotificationRequest RequestWithIdentifier(string iid, UNMutableNotificationContent content)
 		{
 			var notificationContent = new UNNotificationRequest();
 			// Trigger is passed as IntPtr.Zero, i.e. nil, so creating the request schedules
@@ -29,7 +29,7 @@ namespace WeldeDor.MacOS
 			notificationContent.ptr = NativeUtilities.objc_msgSend(ptr_UNNotificationRequest,
 				NativeUtilities.sel_registerName("requestWithIdentifier:content:trigger:"),
 				new NSString(iid).GetPtr(),
-				new NSString(content).GetPtr(), IntPtr.Zero);
+				content.GetPtr(), IntPtr.Zero);
 			return notificationContent;
 		}
 	}

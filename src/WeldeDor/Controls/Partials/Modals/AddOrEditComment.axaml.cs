@@ -15,7 +15,12 @@ namespace WeldeDor.Controls.Partials.Modals
 {
     public class AddOrEditComment : UserControl
     {
-        public WeldeDor.Info.GetTrackingTasksCommentModel Comment { get; set; }
+        public static readonly DirectProperty<AddOrEditComment, WeldeDor.Info.GetTrackingTasksCommentModel> CommentProperty =
+            AvaloniaProperty.RegisterDirect<AddOrEditComment, WeldeDor.Info.GetTrackingTasksCommentModel>(nameof(Comment), o => o.Comment, (o, v) => o.Comment = v);
+
+        private WeldeDor.Info.GetTrackingTasksCommentModel comment;
+
+        public WeldeDor.Info.GetTrackingTasksCommentModel Comment { get => comment; set => SetAndRaise(CommentProperty, ref comment, value); }
         public string CommentContent { get; set; }
 
         public AddOrEditComment()
@@ -40,17 +45,17 @@ namespace WeldeDor.Controls.Partials.Modals
         public void EditShow(WeldeDor.Info.GetTrackingTasksCommentModel comment)
         {
             Comment = comment;
-            DataContext = null;
-            DataContext = this;
             this.FindControl<ModalWindowControl>("addOrEditComment").Show();
             Log.Debug("Comment creation window is open");
         }
 
         /// <summary>
-        /// Comment is left as it is, not replaced.
+        /// A new comment's draft is left as it is; a comment left from an edit is replaced.
         /// </summary>
         public void CreateShow()
         {
+            if (Comment.Id.HasValue)
+                Comment = new WeldeDor.Info.GetTrackingTasksCommentModel();
             this.FindControl<ModalWindowControl>("addOrEditComment").Show();
             Log.Debug("Comment creation window is open");
         }
@@ -73,8 +78,6 @@ namespace WeldeDor.Controls.Partials.Modals
 
             Log.Information($"Comment - {data.Id} on Task - {data.TaskId} saved");
             Comment = new WeldeDor.Info.GetTrackingTasksCommentModel();
-            DataContext = null;
-            DataContext = this;
             Hide();
             await mw.BoardTaskLogic.LoadComments();
         }
