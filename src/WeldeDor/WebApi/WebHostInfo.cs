@@ -5,7 +5,7 @@ namespace WeldeDor.WebApi;
 public class WebHostInfo
 {
     private DateTime? brokenTime;
-    private DateTime? ScallerSetted;
+    private DateTime? scalerResetTime;
     
     public WebHostInfo(string host)
     {
@@ -25,28 +25,28 @@ public class WebHostInfo
     public void Broke()
     {
         brokenTime = DateTime.UtcNow.AddMinutes(2);
-        if (ScallerSetted is null)
+        if (scalerResetTime is null)
         {
-            if (Scaller < 3)
-                Scaller++;
+            if (Scaler < 3)
+                Scaler++;
             else
             {
-                // Scaller stays within 1..3: failures raise it 1→2→3, and the next one resets it
+                // Scaler stays within 1..3: failures raise it 1→2→3, and the next one resets it
                 // to 1 and freezes it for an hour.
-                ScallerSetted = DateTime.UtcNow;
-                ResetScaller();
+                scalerResetTime = DateTime.UtcNow;
+                ResetScaler();
             }
         }
-        else if (ScallerSetted < DateTime.UtcNow.AddHours(-1))
+        else if (scalerResetTime < DateTime.UtcNow.AddHours(-1))
         {
-            ScallerSetted = null;
-            // Rerunning after the hour counts this failure normally, so Scaller rises again from
+            scalerResetTime = null;
+            // Rerunning after the hour counts this failure normally, so Scaler rises again from
             // 1.
             Broke();
         }
     }
 
-    public void ResetScaller() => Scaller = 1;
+    public void ResetScaler() => Scaler = 1;
 
-    public byte Scaller { get; private set; } = 1;
+    public byte Scaler { get; private set; } = 1;
 }
