@@ -21,7 +21,7 @@ public partial class CommentControl : UserControl
     /// Read once when the control is created, so a later change to MainWindow.Instance is not seen
     /// by this control.
     /// </summary>
-    private MainWindow maintWindow = MainWindow.Instance;
+    private MainWindow mainWindow = MainWindow.Instance;
 
     /// <summary>
     /// This event is to notify the main window to remove the comment control from the list in the UI thread
@@ -39,14 +39,14 @@ public partial class CommentControl : UserControl
 
     private void EditComment(object sender, PointerPressedEventArgs e)
     {
-        maintWindow.AddOrEditComment.EditShow(CommentModel);
+        mainWindow.AddOrEditComment.EditShow(CommentModel);
     }
 
     private void DeleteComment(object sender, PointerPressedEventArgs e)
     {
-        maintWindow.CommunicationLogic.ShowConfirmTooltip(null, async () =>
+        mainWindow.CommunicationLogic.ShowConfirmTooltip(null, async () =>
         {
-            maintWindow.CommunicationLogic?.Dispose();
+            mainWindow.CommunicationLogic?.Dispose();
             // The list removal is raised before the server call, so the comment leaves the UI even
             // when the request fails; a failure is only logged and nothing is put back.
             DeleteCommentRequested?.Invoke(this, DataContext as BoardTaskCommentsInfo);
@@ -56,11 +56,11 @@ public partial class CommentControl : UserControl
             var data = new
             {
                 Id = CommentModel.Id,
-                TaskId = maintWindow.BoardTaskLogic.SelectedBoardTask.Id,
+                TaskId = mainWindow.BoardTaskLogic.SelectedBoardTask.Id,
             };
 
-            var result = await WebRequests.PostViewRequest<object, ViewResponseInfo>(maintWindow.CompanyLogic.ApiHostsData,
-            "TimeTracker/remove_comment", data, 2000, maintWindow.CompanyLogic.SelectedCompany.Id);
+            var result = await WebRequests.PostViewRequest<object, ViewResponseInfo>(mainWindow.CompanyLogic.ApiHostsData,
+            "TimeTracker/remove_comment", data, 2000, mainWindow.CompanyLogic.SelectedCompany.Id);
 
             if (WebRequests.ProcessObjectState(result))
             {
