@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
-using IoHelper = WeldeDor.IOHelper;
 
 namespace WeldeDor
 {
@@ -13,8 +12,8 @@ namespace WeldeDor
         static Stream lockedFile;
         static Mutex mutex;
 
-        static string lockedFilePath => IoHelper.GetClearPath(Cache.GetWeldeDorPath(), ".locked");
-        static string syncFilePath => IoHelper.GetClearPath(Cache.GetWeldeDorPath(), ".sync");
+        static string lockedFilePath => IOHelper.GetClearPath(Cache.GetWeldeDorPath(), ".locked");
+        static string syncFilePath => IOHelper.GetClearPath(Cache.GetWeldeDorPath(), ".sync");
         static MainWindow mw;
 
         public static bool TryStart(MainWindow mw)
