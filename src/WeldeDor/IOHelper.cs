@@ -10,12 +10,11 @@ namespace WeldeDor
     {
         public static string GetClearPath(string path)
         {
-            string[] gPath = path.Split(new[] { '\\', '/' });
-            return GetClearPath(gPath);
+            return GetClearPath(path.Split(new[] { '\\', '/' }));
         }
 
-        public static string GetClearPath(params string[] sPath)
-            => (sPath[0] == string.Empty ? Path.DirectorySeparatorChar.ToString() : "") + Path.Combine(sPath.Select(x => x.Trim()).ToArray());
+        public static string GetClearPath(params string[] parts)
+            => (parts[0] == string.Empty ? Path.DirectorySeparatorChar.ToString() : "") + Path.Combine(parts.Select(x => x.Trim()).ToArray());
 
         public static bool SafeCreateDirectory(string path)
         {

@@ -15,8 +15,7 @@ public partial class TimeZoneLogic
     {
         // A null identifier is treated as "UTC"; an unknown one yields null.
         timeZoneId ??= "UTC";
-        var tzs = GetTimeZones();
-        return tzs.FirstOrDefault(x => x.Id == timeZoneId);
+        return GetTimeZones().FirstOrDefault(x => x.Id == timeZoneId);
     }
     public static DateTime ConvertToTimeZone(DateTime time, string timeZoneId) => ConvertToTimeZone(time, GetTimeZone(timeZoneId));
     public static DateTime ConvertToTimeZone(DateTime time, string timeZoneId, string sourceTimeZoneId) => ConvertToTimeZone(time, GetTimeZone(timeZoneId), GetTimeZone(sourceTimeZoneId));
