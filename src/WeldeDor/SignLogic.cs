@@ -130,7 +130,7 @@ namespace WeldeDor
 
         public async Task Login(string loginName, string password)
         {
-            var result = await WebRequests.PostLoginRequest<object, LoginResponseInfo>(WebRequests.SyncBuffer, $"TimeTracker/login", new { login = loginName, password }, 2000);
+            var result = await WebRequests.PostLoginRequest<object, LoginResponseInfo>(WebRequests.SyncBuffer, "TimeTracker/login", new { login = loginName, password }, 2000);
 
             if (!WebRequests.ProcessObjectState(result))
             {
@@ -153,7 +153,7 @@ namespace WeldeDor
 
         private async Task<bool> ValidateSession()
         {
-            using var result = await WebRequests.PostRequest<object>(WebRequests.SyncBuffer, $"TimeTracker/validate_session", null, 2000);
+            using var result = await WebRequests.PostRequest<object>(WebRequests.SyncBuffer, "TimeTracker/validate_session", null, 2000);
 
             if (!result.IsSuccessStatusCode && result.StatusCode == HttpStatusCode.Unauthorized)
                 return false;

@@ -27,7 +27,7 @@ public class ChangeAccessSettings : UserControl
     {
         // UseShellExecute must be true so the OS opens the URL in the default browser; on .NET 6
         // it defaults to false.
-        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo($"{InstructionUrl}") { UseShellExecute = true });
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(InstructionUrl) { UseShellExecute = true });
     }
 
     private void Hide_OnPointerPressed(object sender, PointerPressedEventArgs e)
