@@ -21,7 +21,7 @@ public class ClearLogic{
         mainWindow = mw;
 
         // With no due time given, the timer stays idle until the first run calls Change.
-        updateTimer = new System.Threading.Timer(new TimerCallback(e => mainWindow.SafeInvoke(UpdateTimerAsync)));
+        updateTimer = new System.Threading.Timer(_ => mainWindow.SafeInvoke(UpdateTimerAsync));
     }
 
     public async void UpdateTimerAsync(){
@@ -79,23 +79,22 @@ public class ClearLogic{
         if (trackingStarted)
             await mainWindow.TrackingLogic.StopAsync();
 
-        // Subtracting each value from itself leaves zero of the same type.
-        company.DayTime -= company.DayTime;
-        company.WeekTime -= company.WeekTime;
-        company.MonthTime -= company.MonthTime;
+        company.DayTime = TimeSpan.Zero;
+        company.WeekTime = TimeSpan.Zero;
+        company.MonthTime = TimeSpan.Zero;
 
         foreach (var board in company.BoardList.ToArray())
         {
-            board.DayTime -= board.DayTime;
+            board.DayTime = TimeSpan.Zero;
 
             foreach (var task in board.TaskList.ToArray())
             {
-                task.Time -= task.Time;
+                task.Time = TimeSpan.Zero;
             }
         }
 
                 if (trackingStarted){
-            var trackingBoard = company.BoardList.FirstOrDefault(x => x.Id == boardId!.Value);
+            var trackingBoard = company.BoardList.FirstOrDefault(x => x.Id == boardId.Value);
             var trackingTask = taskId.HasValue ? trackingBoard?.TaskList.FirstOrDefault(x => x.Id == taskId.Value) : null;
             
             // Tracking is not restarted when its board or task is gone, and the user is told which
