@@ -32,12 +32,12 @@ namespace WeldeDor.MacOS
 		public static nint ptr_UNMutableNotificationContent = NativeUtilities.objc_getClass("UNMutableNotificationContent");
 		public static UNMutableNotificationContent Create()
 		{
-			var notification = new UNMutableNotificationContent();
+			var content = new UNMutableNotificationContent();
 			// ptr is assigned in two steps: the result of the class's alloc, then init sent to that
 			// object, whose result replaces it.
-			notification.ptr = NativeUtilities.objc_msgSend(ptr_UNMutableNotificationContent, NativeUtilities.sel_registerName("alloc"));
-			notification.ptr = NativeUtilities.objc_msgSend(notification.ptr, NativeUtilities.sel_registerName("init"));
-			return notification;
+			content.ptr = NativeUtilities.objc_msgSend(ptr_UNMutableNotificationContent, NativeUtilities.sel_registerName("alloc"));
+			content.ptr = NativeUtilities.objc_msgSend(content.ptr, NativeUtilities.sel_registerName("init"));
+			return content;
 		}
 	}
 }

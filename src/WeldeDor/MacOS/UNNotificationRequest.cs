@@ -23,14 +23,14 @@ namespace WeldeDor.MacOS
 		/// <returns></returns>
 		public static UNNotificationRequest RequestWithIdentifier(string iid, UNMutableNotificationContent content)
 		{
-			var notificationContent = new UNNotificationRequest();
+			var request = new UNNotificationRequest();
 			// Trigger is passed as IntPtr.Zero, i.e. nil, so creating the request schedules
 			// nothing; it still has to go through AddNotificationRequest.
-			notificationContent.ptr = NativeUtilities.objc_msgSend(ptr_UNNotificationRequest,
+			request.ptr = NativeUtilities.objc_msgSend(ptr_UNNotificationRequest,
 				NativeUtilities.sel_registerName("requestWithIdentifier:content:trigger:"),
 				new NSString(iid).GetPtr(),
 				content.GetPtr(), IntPtr.Zero);
-			return notificationContent;
+			return request;
 		}
 	}
 }
