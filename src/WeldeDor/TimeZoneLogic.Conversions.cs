@@ -69,8 +69,7 @@ public partial class TimeZoneLogic
                 return item;
             }
         }
-        // Null when nothing matches or when the only candidate is reached through the single-match
-        // branch fails; a sole candidate is returned unchecked.
+        // Null when no zone matches; a sole candidate is returned unchecked.
         return match;
     }
 }
