@@ -4,16 +4,16 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateLoginStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
-            var xamlIlNameScope = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{(object)LoginStylesBuilder.ServiceHolder.Singleton}, "avares://WeldeDor/Controls/Styles/LoginStyles.axaml");
-            xamlIlNameScope.RootObject = styles;
-            xamlIlNameScope.IntermediateRoot = styles;
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{(object)LoginStylesBuilder.ServiceHolder.Singleton}, "avares://WeldeDor/Controls/Styles/LoginStyles.axaml");
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
             var root = styles;
             {
-                xamlIlNameScope.PushParent(root);
+                context.PushParent(root);
                 global::Avalonia.Styling.Setter setter;
 
                 var titleStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(titleStyle);
+                context.PushParent(titleStyle);
                 titleStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBlock)), "LogInTitle");
                 titleStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -21,10 +21,10 @@ namespace CompiledAvaloniaXaml
                     Value = (global::Avalonia.Media.FontWeight)500
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#3E4960");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 titleStyle.Setters.Add(setter);
                 titleStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -32,17 +32,17 @@ namespace CompiledAvaloniaXaml
                     Value = 18d
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.TextBlock.FontFamilyProperty;
                 var titleFont = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("RobotoRegular");
-                setter.Value = titleFont.ProvideValue(xamlIlNameScope);
-                xamlIlNameScope.PopParent();
+                setter.Value = titleFont.ProvideValue(context);
+                context.PopParent();
                 titleStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(titleStyle);
 
                 var hintStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(hintStyle);
+                context.PushParent(hintStyle);
                 hintStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBlock)), "LoginHint");
                 hintStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -50,10 +50,10 @@ namespace CompiledAvaloniaXaml
                     Value = (global::Avalonia.Media.FontWeight)400
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#79899D");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 hintStyle.Setters.Add(setter);
                 hintStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -61,17 +61,17 @@ namespace CompiledAvaloniaXaml
                     Value = 16d
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.TextBlock.FontFamilyProperty;
                 var hintFont = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("RobotoRegular");
-                setter.Value = hintFont.ProvideValue(xamlIlNameScope);
-                xamlIlNameScope.PopParent();
+                setter.Value = hintFont.ProvideValue(context);
+                context.PopParent();
                 hintStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(hintStyle);
 
                 var loginBoxFontStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(loginBoxFontStyle);
+                context.PushParent(loginBoxFontStyle);
                 loginBoxFontStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBox)), "LoginBox");
                 loginBoxFontStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -79,10 +79,10 @@ namespace CompiledAvaloniaXaml
                     Value = (global::Avalonia.Media.FontWeight)400
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#79899D");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 loginBoxFontStyle.Setters.Add(setter);
                 loginBoxFontStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -90,29 +90,29 @@ namespace CompiledAvaloniaXaml
                     Value = 16d
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.FontFamilyProperty;
                 var loginBoxFont = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("RobotoRegular");
-                setter.Value = loginBoxFont.ProvideValue(xamlIlNameScope);
-                xamlIlNameScope.PopParent();
+                setter.Value = loginBoxFont.ProvideValue(context);
+                context.PopParent();
                 loginBoxFontStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(loginBoxFontStyle);
 
                 var loginBoxStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(loginBoxStyle);
+                context.PushParent(loginBoxStyle);
                 loginBoxStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBox)), "LoginBox");
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#3E4960");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 loginBoxStyle.Setters.Add(setter);
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.BorderBrushProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#D5DBE0");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 loginBoxStyle.Setters.Add(setter);
                 loginBoxStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -130,12 +130,12 @@ namespace CompiledAvaloniaXaml
                     Value = new global::Avalonia.CornerRadius(3.0, 3.0, 3.0, 3.0)
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("White");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 loginBoxStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(loginBoxStyle);
 
                 var loginBoxTextStyle = new global::Avalonia.Styling.Style { Selector = global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBox)), "LoginBox")), typeof(global::Avalonia.Controls.TextBlock)) };
@@ -147,20 +147,20 @@ namespace CompiledAvaloniaXaml
                 root.Add(loginBoxTextStyle);
 
                 var passwordBoxStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(passwordBoxStyle);
+                context.PushParent(passwordBoxStyle);
                 passwordBoxStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBox)), "PasswordBox");
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#3E4960");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 passwordBoxStyle.Setters.Add(setter);
                 passwordBoxStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
                     Property = global::Avalonia.Controls.Primitives.TemplatedControl.FontSizeProperty,
                     Value = 13d
                 });
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(passwordBoxStyle);
 
                 var passwordBoxTextStyle = new global::Avalonia.Styling.Style { Selector = global::Avalonia.Styling.Selectors.OfType(global::Avalonia.Styling.Selectors.Template(global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBox)), "PasswordBox")), typeof(global::Avalonia.Controls.TextBlock)) };
@@ -172,13 +172,13 @@ namespace CompiledAvaloniaXaml
                 root.Add(passwordBoxTextStyle);
 
                 var passwordBorderStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(passwordBorderStyle);
+                context.PushParent(passwordBorderStyle);
                 passwordBorderStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.Border)), "PasswordBorder");
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Border.BorderBrushProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#D5DBE0");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 passwordBorderStyle.Setters.Add(setter);
                 passwordBorderStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -191,16 +191,16 @@ namespace CompiledAvaloniaXaml
                     Value = new global::Avalonia.CornerRadius(3.0, 3.0, 3.0, 3.0)
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Border.BackgroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("White");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 passwordBorderStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(passwordBorderStyle);
 
                 var forgotPasswordStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(forgotPasswordStyle);
+                context.PushParent(forgotPasswordStyle);
                 forgotPasswordStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.TextBlock)), "ForgotPassword");
                 forgotPasswordStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -208,10 +208,10 @@ namespace CompiledAvaloniaXaml
                     Value = (global::Avalonia.Media.FontWeight)400
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.TextBlock.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("#2AA7FF");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 forgotPasswordStyle.Setters.Add(setter);
                 forgotPasswordStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -229,17 +229,17 @@ namespace CompiledAvaloniaXaml
                     Value = global::Avalonia.Media.TextDecorationCollection.Parse("Underline")
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.TextBlock.FontFamilyProperty;
                 var forgotPasswordFont = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("RobotoRegular");
-                setter.Value = forgotPasswordFont.ProvideValue(xamlIlNameScope);
-                xamlIlNameScope.PopParent();
+                setter.Value = forgotPasswordFont.ProvideValue(context);
+                context.PopParent();
                 forgotPasswordStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(forgotPasswordStyle);
 
                 var signInButtonStyle = new global::Avalonia.Styling.Style();
-                xamlIlNameScope.PushParent(signInButtonStyle);
+                context.PushParent(signInButtonStyle);
                 signInButtonStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.Button)), "SignInButton");
                 signInButtonStyle.Setters.Add(new global::Avalonia.Styling.Setter
                 {
@@ -257,25 +257,25 @@ namespace CompiledAvaloniaXaml
                     Value = (global::Avalonia.Media.FontWeight)700
                 });
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
                 setter.Value = global::Avalonia.Media.Brush.Parse("White");
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 signInButtonStyle.Setters.Add(setter);
                 setter = new global::Avalonia.Styling.Setter();
-                xamlIlNameScope.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.FontFamilyProperty;
                 var signInButtonFont = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("RobotoRegular");
-                setter.Value = signInButtonFont.ProvideValue(xamlIlNameScope);
-                xamlIlNameScope.PopParent();
+                setter.Value = signInButtonFont.ProvideValue(context);
+                context.PopParent();
                 signInButtonStyle.Setters.Add(setter);
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 root.Add(signInButtonStyle);
 
-                xamlIlNameScope.PopParent();
+                context.PopParent();
                 if ((object)root is global::Avalonia.StyledElement styledElement)
-                    global::Avalonia.Controls.NameScope.SetNameScope(styledElement, xamlIlNameScope.AvaloniaNameScope);
-                xamlIlNameScope.AvaloniaNameScope.Complete();
+                    global::Avalonia.Controls.NameScope.SetNameScope(styledElement, context.AvaloniaNameScope);
+                context.AvaloniaNameScope.Complete();
             }
         }
 
