@@ -4,7 +4,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateLoginStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{(object)LoginStylesBuilder.ServiceHolder.Singleton}, "avares://WeldeDor/Controls/Styles/LoginStyles.axaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]{LoginStylesBuilder.ServiceHolder.Singleton}, "avares://WeldeDor/Controls/Styles/LoginStyles.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             var root = styles;

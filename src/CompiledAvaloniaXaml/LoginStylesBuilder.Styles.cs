@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml {
         {
             // The resource URI names the source file this builder stands for, and the context
             // resolves resources against that file. The object array is passed as given.
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {(object)ks.Singleton}, "avares://WeldeDor/Controls/Styles/AddTaskModalWindowStyles.axaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {AddTaskModalWindowStylesSource.Singleton}, "avares://WeldeDor/Controls/Styles/AddTaskModalWindowStyles.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             // The root is pushed first so that static resource lookups can walk up from any nested
@@ -96,7 +96,7 @@ namespace CompiledAvaloniaXaml {
         {
             // This uses its own context and source URI, so resources resolve against the access
             // settings styles rather than the add task ones.
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {(object)kt.Singleton}, "avares://WeldeDor/Controls/Styles/ChangeAccessSettingsStyles.axaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {ChangeAccessSettingsStylesSource.Singleton}, "avares://WeldeDor/Controls/Styles/ChangeAccessSettingsStyles.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -202,7 +202,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         public static void BuildErrorReportModalWindowStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {(object)ku.Singleton}, "avares://WeldeDor/Controls/Styles/ErrorReportModalWindowStyles.axaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {ErrorReportModalWindowStylesSource.Singleton}, "avares://WeldeDor/Controls/Styles/ErrorReportModalWindowStyles.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

@@ -37,7 +37,7 @@ namespace CompiledAvaloniaXaml {
             // The context carries the service provider, the root object and the resource's avares
             // URI. StaticResource lookups and brush conversion below resolve against it, so it
             // must exist before any setter is built.
-            XamlIlContext.Context<global::Avalonia.Styling.Styles> __context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { global::CompiledAvaloniaXaml.LoginStylesBuilder.ServiceSingletons2.Singleton }, "avares://WeldeDor/Controls/Styles/SettingsModalWindowStyles.axaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles> __context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { global::CompiledAvaloniaXaml.LoginStylesBuilder.SettingsModalWindowStylesSource.Singleton }, "avares://WeldeDor/Controls/Styles/SettingsModalWindowStyles.axaml");
             __context.RootObject = rootStyles;
             __context.IntermediateRoot = rootStyles;
             global::Avalonia.Styling.Styles parent_1 = (rootStyles);
@@ -71,7 +71,7 @@ namespace CompiledAvaloniaXaml {
             // Colour strings are parsed with the invariant culture, so hex values such as
             // "#3E4960" read the same under any system locale. A malformed string throws here,
             // during style loading, rather than later at render time.
-            __rootInstance_1.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#3E4960");
+            __rootInstance_1.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#3E4960");
             __context.PopParent();
             _2 = (global::Avalonia.Styling.ISetter)(__rootInstance_1);
             __localRoot.Setters.Add(((global::Avalonia.Styling.ISetter)(_2)));
@@ -98,7 +98,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_2 = (_6);
             __context.PushParent(__rootInstance_2);
             __rootInstance_2.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.TextBlock.ForegroundProperty)));
-            __rootInstance_2.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
+            __rootInstance_2.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
             __context.PopParent();
             _5 = (global::Avalonia.Styling.ISetter)(__rootInstance_2);
             __localRoot_1.Setters.Add(((global::Avalonia.Styling.ISetter)(_5)));
@@ -133,7 +133,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_3 = (_9);
             __context.PushParent(__rootInstance_3);
             __rootInstance_3.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.TextBlock.ForegroundProperty)));
-            __rootInstance_3.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
+            __rootInstance_3.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
             __context.PopParent();
             _8 = (global::Avalonia.Styling.ISetter)(__rootInstance_3);
             __localRoot_2.Setters.Add(((global::Avalonia.Styling.ISetter)(_8)));
@@ -156,7 +156,7 @@ namespace CompiledAvaloniaXaml {
             __rootInstance_4.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.TextBlock.BackgroundProperty)));
             // "Transparent" is a named colour that the brush converter accepts alongside hex
             // strings.
-            __rootInstance_4.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "Transparent");
+            __rootInstance_4.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "Transparent");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _12 = (global::Avalonia.Styling.ISetter)(__rootInstance_4);
             __parentCollection_12.Setters.Add(((global::Avalonia.Styling.ISetter)(_12)));
@@ -179,7 +179,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_5 = (_16);
             __context.PushParent(__rootInstance_5);
             __rootInstance_5.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.TextBlock.ForegroundProperty)));
-            __rootInstance_5.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#4C5765");
+            __rootInstance_5.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#4C5765");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _17 = (global::Avalonia.Styling.ISetter)(__rootInstance_5);
             __localRoot_4.Setters.Add(((global::Avalonia.Styling.ISetter)(_17)));
@@ -210,7 +210,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_6 = (_20);
             __context.PushParent(__rootInstance_6);
             __rootInstance_6.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty)));
-            __rootInstance_6.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
+            __rootInstance_6.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
             __context.PopParent();
             _19 = (global::Avalonia.Styling.ISetter)(__rootInstance_6);
             __localRoot_5.Setters.Add(((global::Avalonia.Styling.ISetter)(_19)));
@@ -245,7 +245,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_7 = (_23);
             __context.PushParent(__rootInstance_7);
             __rootInstance_7.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.TextBlock.ForegroundProperty)));
-            __rootInstance_7.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
+            __rootInstance_7.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#2B343F");
             __context.PopParent();
             _22 = (global::Avalonia.Styling.ISetter)(__rootInstance_7);
             __localRoot_6.Setters.Add(((global::Avalonia.Styling.ISetter)(_22)));
@@ -269,7 +269,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_8 = (_26);
             __context.PushParent(__rootInstance_8);
             __rootInstance_8.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Border.BorderBrushProperty)));
-            __rootInstance_8.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#A4A4A4");
+            __rootInstance_8.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#A4A4A4");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _27 = (global::Avalonia.Styling.ISetter)(__rootInstance_8);
             __parentCollection_26.Setters.Add(((global::Avalonia.Styling.ISetter)(_27)));
@@ -301,7 +301,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_9 = (_30);
             __context.PushParent(__rootInstance_9);
             __rootInstance_9.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.BorderBrushProperty)));
-            __rootInstance_9.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#D5DBE0");
+            __rootInstance_9.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#D5DBE0");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _31 = (global::Avalonia.Styling.ISetter)(__rootInstance_9);
             __parentCollection_30.Setters.Add(((global::Avalonia.Styling.ISetter)(_31)));
@@ -313,7 +313,7 @@ namespace CompiledAvaloniaXaml {
             __rootInstance_10.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty)));
             // With a transparent fill at rest, only the border shows. The hover and checked rules
             // then fill the button with green.
-            __rootInstance_10.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "Transparent");
+            __rootInstance_10.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "Transparent");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _33 = (global::Avalonia.Styling.ISetter)(__rootInstance_10);
             __parentCollection_31.Setters.Add(((global::Avalonia.Styling.ISetter)(_33)));
@@ -323,7 +323,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_11 = (_34);
             __context.PushParent(__rootInstance_11);
             __rootInstance_11.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty)));
-            __rootInstance_11.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#000000");
+            __rootInstance_11.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#000000");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _35 = (global::Avalonia.Styling.ISetter)(__rootInstance_11);
             __parentCollection_32.Setters.Add(((global::Avalonia.Styling.ISetter)(_35)));
@@ -397,7 +397,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_13 = (_39);
             __context.PushParent(__rootInstance_13);
             __rootInstance_13.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty)));
-            __rootInstance_13.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#90CA4B");
+            __rootInstance_13.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#90CA4B");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _40 = (global::Avalonia.Styling.ISetter)(__rootInstance_13);
             __parentCollection_40.Setters.Add(((global::Avalonia.Styling.ISetter)(_40)));
@@ -423,7 +423,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_14 = (_42);
             __context.PushParent(__rootInstance_14);
             __rootInstance_14.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty)));
-            __rootInstance_14.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#90CA4B");
+            __rootInstance_14.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#90CA4B");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _43 = (global::Avalonia.Styling.ISetter)(__rootInstance_14);
             __parentCollection_42.Setters.Add(((global::Avalonia.Styling.ISetter)(_43)));
@@ -433,7 +433,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_15 = (_44);
             __context.PushParent(__rootInstance_15);
             __rootInstance_15.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.BorderBrushProperty)));
-            __rootInstance_15.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#90CA4B");
+            __rootInstance_15.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#90CA4B");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _45 = (global::Avalonia.Styling.ISetter)(__rootInstance_15);
             __parentCollection_43.Setters.Add(((global::Avalonia.Styling.ISetter)(_45)));
@@ -441,7 +441,7 @@ namespace CompiledAvaloniaXaml {
             global::Avalonia.Styling.Setter __rootInstance_16 = (_46);
             __context.PushParent(__rootInstance_16);
             __rootInstance_16.Property = (((global::Avalonia.AvaloniaProperty)(global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty)));
-            __rootInstance_16.Value = (global::Avalonia.Media.IBrush)(object)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#FFFFFF");
+            __rootInstance_16.Value = (global::Avalonia.Media.IBrush)new global::Avalonia.Media.BrushConverter().ConvertFrom(__context, global::System.Globalization.CultureInfo.InvariantCulture, "#FFFFFF");
             __context.PopParent();
             global::Avalonia.Styling.ISetter _47 = (global::Avalonia.Styling.ISetter)(__rootInstance_16);
             // This Foreground setter goes into the checked rule, the same collection as the two
